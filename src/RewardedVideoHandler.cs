@@ -97,6 +97,7 @@ public class RewardedVideoHandler : MonoBehaviour
                 ShowOptions Opt = new ShowOptions();
                 Opt.resultCallback = HandleShowResultUnity;
                 Advertisement.Show("rewardedVideo", Opt);
+                StartCoroutine(WaitForAd());
             }
         }       
     }

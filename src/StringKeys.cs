@@ -1,0 +1,4 @@
+public static class StringKeys
+{
+    public const string Key_Brains = "Brains";
+}
