@@ -73,22 +73,19 @@ namespace UnityEngine.Advertisements
     public static class Advertisement
     {
         static ShowOptions shown;
-        public static bool isInitialized, isShowing;
+        public static bool isInitialized;
+        public static bool isShowing => shown != null;
 
         public static void Initialize(string gameId) => isInitialized = true;
         public static bool IsReady() => isInitialized && !isShowing;
 
-        public static void Show(string placementId, ShowOptions options)
-        {
-            isShowing = true;
-            shown = options;
-        }
+        public static void Show(string placementId, ShowOptions options) => shown = options;
 
         public static void Close(ShowResult result)
         {
-            isShowing = false;
-            shown?.resultCallback?.Invoke(result);
+            ShowOptions ended = shown;
             shown = null;
+            ended?.resultCallback?.Invoke(result);
         }
     }
 }
